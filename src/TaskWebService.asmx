@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="TaskWebService.asmx.cs" Class="IMAGINaryWebService.TaskWebService" %>
