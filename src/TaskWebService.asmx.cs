@@ -25,8 +25,7 @@ namespace IMAGINaryWebService
         };
         /// <summary>
         /// Throws ArgumentOutOfRangeException when no task has the given id, because element 0 is
-        /// read without a check. The date is stored with DateTime.ToString, so its text follows the
-        /// server culture and not the "20220812" form of the seeded entries.
+        /// read without a check. The date is stored as yyyyMMdd text, like the seeded entries.
         /// </summary>
         [WebMethod]
         public Tasks UpdateTask(string taskID,DateTime dateAdded,int Wh,int oT)
@@ -36,7 +35,7 @@ namespace IMAGINaryWebService
             // get the task at element 0
             Tasks getTask1 = getTask[0];
             //update data
-            getTask1.DateAdded = dateAdded.ToString();
+            getTask1.DateAdded = dateAdded.ToString("yyyyMMdd");
             getTask1.WorkingStandardHours = Wh.ToString();
             getTask1.OverTime = oT.ToString();
             //return updated data - //Tasks type used instead of ienumerable because its an object
@@ -103,8 +102,6 @@ namespace IMAGINaryWebService
         {
             //passing data using multiple agument
             List<Tasks> newTasks = new List<Tasks>();
-            // Numbers and the date go through ToString, so the date follows the server culture, as
-            // in UpdateTask.
             newTasks.Add(new Tasks()
             {
                 ProjectID = projectID,
@@ -117,7 +114,7 @@ namespace IMAGINaryWebService
                 Description = desc, 
                 WorkingStandardHours =wsh.ToString(),
                 OverTime = ot.ToString(),
-                DateAdded = dateA.ToString()
+                DateAdded = dateA.ToString("yyyyMMdd")
             });
             return newTasks.ToList();
         }
