@@ -127,9 +127,10 @@ namespace IMAGINaryWebService
         {
             //find the first task with the given id
             Tasks deleteData = task.Where(tk => tk.TaskID == id).First();
-            //remove the selected task from a new list
-            List<Tasks> TaskOne = new List<Tasks>();
+            //remove the selected task from the task array
+            List<Tasks> TaskOne = task.ToList();
             TaskOne.Remove(deleteData);
+            task = TaskOne.ToArray();
             return "Task Deleted";
         }
     }
