@@ -116,7 +116,7 @@ namespace IMAGINaryWebService
                 OverTime = ot.ToString(),
                 DateAdded = dateA.ToString("yyyyMMdd")
             });
-            return newTasks.ToList();
+            return newTasks;
         }
         
         /// <summary>
