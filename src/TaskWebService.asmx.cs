@@ -31,15 +31,15 @@ namespace IMAGINaryWebService
         public Tasks UpdateTask(string taskID,DateTime dateAdded,int Wh,int oT)
         {
             //filter the tasks by id into a list using a query
-            List<Tasks> getTask = task.Where(DID => DID.TaskID == taskID).ToList();
+            List<Tasks> matchingTasks = task.Where(tk => tk.TaskID == taskID).ToList();
             // get the task at element 0
-            Tasks getTask1 = getTask[0];
+            Tasks selectedTask = matchingTasks[0];
             //update data
-            getTask1.DateAdded = dateAdded.ToString("yyyyMMdd");
-            getTask1.WorkingStandardHours = Wh.ToString();
-            getTask1.OverTime = oT.ToString();
+            selectedTask.DateAdded = dateAdded.ToString("yyyyMMdd");
+            selectedTask.WorkingStandardHours = Wh.ToString();
+            selectedTask.OverTime = oT.ToString();
             //return updated data - //Tasks type used instead of ienumerable because its an object
-            return getTask1;
+            return selectedTask;
         }
 
         /// <summary>
@@ -128,9 +128,9 @@ namespace IMAGINaryWebService
             //find the first task with the given id
             Tasks deleteData = task.Where(tk => tk.TaskID == id).First();
             //remove the selected task from the task array
-            List<Tasks> TaskOne = task.ToList();
-            TaskOne.Remove(deleteData);
-            task = TaskOne.ToArray();
+            List<Tasks> remainingTasks = task.ToList();
+            remainingTasks.Remove(deleteData);
+            task = remainingTasks.ToArray();
             return "Task Deleted";
         }
     }
